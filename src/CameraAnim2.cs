@@ -1,0 +1,36 @@
+using UnityEngine;
+
+[System.Serializable]
+public class CameraAnim2 : MonoBehaviour {
+
+	public Texture2D screen1;               
+	public Texture2D screen2;               
+
+	/// <summary>
+	/// Shared across all instances and scene loads; a second visit starts at 0.
+	/// </summary>
+	public static int LOADS = 2;  
+	
+	public void Update () {
+		switch (LOADS) {
+		case 2:                				
+			guiTexture.texture = screen2; 
+			break;
+		case 1:                		
+			guiTexture.texture = screen1; 
+			break;
+		case 0:               		
+			Application.LoadLevel(21);
+			break;
+		}
+	}
+	
+	public void GotHit () {
+		LOADS--;
+	}
+	
+	public void Main () {
+		// Ticks at 1 s and 3.3 s, so scene 21 loads near 3.3 s.
+		InvokeRepeating("GotHit", 1, 2.3f);
+	}
+}

@@ -1,0 +1,30 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class Counter2 : MonoBehaviour
+{
+	public Transform coin2;
+
+	public AudioClip moneySound2;
+
+	public Counter2()
+	{
+	}
+
+	/// <summary>
+	/// Any collider entering counts, not only the player.
+	/// </summary>
+	public virtual void OnTriggerEnter(Collider info)
+	{
+		Transform transform = (Transform)UnityEngine.Object.Instantiate(coin2, base.gameObject.transform.position, Quaternion.identity);
+		base.audio.PlayOneShot(moneySound2);
+		UnityEngine.Object.Destroy(base.gameObject);
+		// Each pickup adds 100, e.g. three coins give 300.
+		score.gscore += 100;
+	}
+
+	public virtual void Main()
+	{
+	}
+}

@@ -1,0 +1,20 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class Destroy8 : MonoBehaviour
+{
+	public Destroy8()
+	{
+	}
+
+	public virtual void OnCollisionEnter(Collision other)
+	{
+		// Any collision, whatever the other object, destroys this object.
+		UnityEngine.Object.Destroy(base.gameObject);
+	}
+
+	public virtual void Main()
+	{
+	}
+}

@@ -1,0 +1,20 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class RotateCapsule : MonoBehaviour
+{
+	public RotateCapsule()
+	{
+	}
+
+	public virtual void Update()
+	{
+		// Turns 5 degrees per frame about world Y, so speed follows frame rate.
+		base.transform.Rotate((float)0, (float)5, (float)0, Space.World);
+	}
+
+	public virtual void Main()
+	{
+	}
+}

@@ -1,0 +1,36 @@
+using UnityEngine;
+
+[System.Serializable]
+public class ShootingLoading : MonoBehaviour {
+
+	public Texture2D screen1;               
+	public Texture2D screen2;  
+
+	/// <summary>
+	/// Static and never reset, so a revisit skips straight to loading.
+	/// </summary>
+	public static int LOADS = 2;      
+	
+	public void Update () {
+		switch (LOADS) {
+		case 2:
+			guiTexture.texture = screen2; 
+			break;
+		case 1:
+			guiTexture.texture = screen1; 
+			break;
+		case 0:
+			Application.LoadLevel(26);
+			break;
+		}
+	}
+
+	public void GotHit () {
+		LOADS--;
+	}
+	
+	public void Main () {
+		// Two ticks at 1 s and 3.3 s before scene 26 loads.
+		InvokeRepeating("GotHit", 1, 2.3f);
+	}
+}
