@@ -21,7 +21,7 @@ public class HealthBar : MonoBehaviour
         // The area is 300 wide and centred. Its top sits 320 above the screen centre, so it starts
         // at 0 on a 640-high screen.
         GUILayout.BeginArea((new Rect((Screen.width / 2) - 150, (Screen.height / 2) - 320, 300, 500)));
-        PlayerPrefs.GetString("Player");
+        playerName = PlayerPrefs.GetString("Player");
         playerName = GUILayout.TextField(playerName);
         // The name is saved on every OnGUI pass.
         PlayerPrefs.SetString("Player", playerName);

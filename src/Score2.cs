@@ -17,7 +17,7 @@ public class Score2 : MonoBehaviour
 
     public virtual void OnGUI()
     {
-        GUI.Button(new Rect(60, 10, 100, 30), "Score: " + gscore);
+        GUI.Button(new Rect(60, 10, 100, 30), "Score: " + score.gscore);
     }
 
     public virtual void Main()

@@ -31,7 +31,8 @@ public class Collide3 : MonoBehaviour
     public virtual void OnCollisionEnter(Collision other)
     {
         // Every branch does the same thing. A collider has one tag, so at most one branch matches
-        // per contact.
+        // per contact, and its hit2 replaces the run3 played first.
+        animation.Play("run3");
         if (other.gameObject.tag == "collide46")
         {
             hit2 = true;
@@ -153,8 +154,6 @@ public class Collide3 : MonoBehaviour
             animation.Stop("run3");
             animation.Play("hit2");
         }
-        else
-            animation.Play("run3");
     }
 
     public virtual void Main()
