@@ -222,7 +222,7 @@ namespace UnityEngine
             }
             removals.Clear();
             if (Application.loading)
-                Reset(false);
+                UnloadScene();
             Input.EndFrame();
         }
 
@@ -232,16 +232,7 @@ namespace UnityEngine
         /// </summary>
         public static void Reset()
         {
-            Reset(true);
-        }
-
-        private static void Reset(bool everything)
-        {
-            GameObject.scene.ToList().ForEach(Unload);
-            touching.Clear();
-            Application.loading = false;
-            if (!everything)
-                return;
+            UnloadScene();
             removals.Clear();
             Time.time = Time.deltaTime = 0;
             Time.timeScale = 1;
@@ -250,6 +241,13 @@ namespace UnityEngine
             PlayerPrefs.DeleteAll();
             GUI.drawn.Clear();
             GUI.typed = "";
+        }
+
+        private static void UnloadScene()
+        {
+            GameObject.scene.ToList().ForEach(Unload);
+            touching.Clear();
+            Application.loading = false;
         }
 
         private static void Unload(GameObject gameObject)
@@ -266,7 +264,7 @@ namespace UnityEngine
 
         private static List<Component> Running()
         {
-            return Components().Where(c => c.started && !(c is Behaviour && !((Behaviour)c).enabled)).ToList();
+            return Components().Where(c => c.started && (!(c is Behaviour) || ((Behaviour)c).enabled)).ToList();
         }
 
         private static void Send(List<Component> components, string methodName)
