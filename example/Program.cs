@@ -49,8 +49,9 @@ public static class Program
         {
             PlayerLoop.Frame(0.02f);
             string at = string.Format("{0,5:0.00}s ", Time.time);
-            if (string.Join(" | ", GUI.drawn) != hud)
-                Console.WriteLine(at + "HUD: " + (hud = string.Join(" | ", GUI.drawn)));
+            string captions = string.Join(" | ", GUI.drawn);
+            if (captions != hud)
+                Console.WriteLine(at + "HUD: " + (hud = captions));
             string playing = new[] { "run3", "hit2" }.FirstOrDefault(animation.IsPlaying);
             if (playing != clip)
                 Console.WriteLine(at + "hero plays " + (clip = playing));

@@ -280,10 +280,11 @@ namespace UnityEngine
         /// </summary>
         private static void Physics()
         {
-            foreach (Rigidbody body in Components().OfType<Rigidbody>())
+            List<Component> components = Components().ToList();
+            foreach (Rigidbody body in components.OfType<Rigidbody>())
                 body.transform.position = body.transform.position + body.velocity * Time.deltaTime;
             touching.RemoveWhere(pair => !pair.Item1 || !pair.Item2);
-            List<Collider> colliders = Components().OfType<Collider>().ToList();
+            List<Collider> colliders = components.OfType<Collider>().ToList();
             for (int i = 0; i < colliders.Count; i++)
                 for (int j = i + 1; j < colliders.Count; j++)
                 {
