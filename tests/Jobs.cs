@@ -546,6 +546,15 @@ public class Jobs
         Run(5);
         Assert.InRange(follower.transform.position.x, 0.5f, 9);
         Assert.InRange(follower.transform.position.y, 0.25f, 4.5f);
+        // The hero steps back to just ahead of the moving camera: the camera never passes it.
+        float stepBack = follower.transform.position.x + 0.2f;
+        target.transform.position = new Vector3(stepBack, 5, 3);
+        for (int i = 0; i < 20; i++)
+        {
+            Run(1);
+            Assert.InRange(follower.transform.position.x, 0, stepBack);
+        }
+        target.transform.position = new Vector3(10, 5, 3);
         Run(200);
         Assert.Equal(10, follower.transform.position.x, 2);
         Assert.Equal(5, follower.transform.position.y, 2);

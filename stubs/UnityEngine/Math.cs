@@ -129,7 +129,14 @@ namespace UnityEngine
             float rate = currentVelocity + omega * offset;
             float decay = (float)Math.Exp(-omega * dt);
             currentVelocity = (rate - omega * (offset + rate * dt)) * decay;
-            return target + (offset + rate * dt) * decay;
+            float result = target + (offset + rate * dt) * decay;
+            // Never overshoots: a step past the target stops on it.
+            if (offset < 0 && result > target || offset > 0 && result < target)
+            {
+                currentVelocity = 0;
+                return target;
+            }
+            return result;
         }
     }
 
