@@ -39,8 +39,9 @@ public static class Program
             Make("crate", "Untagged", 25, typeof(Collider), typeof(Destroy4)),
             Make("wall", "Untagged", 30, typeof(Collider), typeof(MainWall)),
         };
-        AudioSource[] sources = { hero.GetComponent<AudioSource>(), coin.GetComponent<AudioSource>() };
-        int[] heard = new int[sources.Length];
+        // The hero's source, then the one that the coin's money sound gets when it is played.
+        List<AudioSource> sources = new List<AudioSource> { hero.GetComponent<AudioSource>() };
+        List<int> heard = new List<int> { 0 };
         Animation animation = hero.GetComponent<Animation>();
         hero.GetComponent<Rigidbody>().velocity = new Vector3(0, 0, 10);
         string hud = null;
@@ -55,7 +56,13 @@ public static class Program
             string playing = new[] { "run3", "hit2" }.FirstOrDefault(animation.IsPlaying);
             if (playing != clip)
                 Console.WriteLine(at + "hero plays " + (clip = playing));
-            for (int i = 0; i < sources.Length; i++)
+            GameObject oneShot = GameObject.Find("One shot audio");
+            if (oneShot && !sources.Contains(oneShot.GetComponent<AudioSource>()))
+            {
+                sources.Add(oneShot.GetComponent<AudioSource>());
+                heard.Add(0);
+            }
+            for (int i = 0; i < sources.Count; i++)
                 for (; heard[i] < sources[i].played.Count; heard[i]++)
                     Console.WriteLine(at + "sound: " + sources[i].played[heard[i]].name);
             foreach (GameObject gone in path.Where(go => go == null && Application.loadedLevel == 0).ToList())

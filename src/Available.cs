@@ -7,7 +7,7 @@ public class Available : MonoBehaviour {
 	public Texture2D wait2;
 	
 	/// <summary>
-	/// Static count persists across loads, so reentry skips the images.
+	/// Static, so every instance shares it; Main sets it back to 2 on each visit.
 	/// </summary>
 	public static int LOADS = 2; 
 	
@@ -30,6 +30,7 @@ public class Available : MonoBehaviour {
 	}
 	
 	public void Main () {
+		LOADS = 2;
 		// Ticks at 1 s and 4.3 s, then scene 3 loads.
 		InvokeRepeating("GotHit", 1, 3.3f);
 	}

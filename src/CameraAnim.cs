@@ -7,7 +7,7 @@ public class CameraAnim : MonoBehaviour {
 	public Texture2D screen2;              
 
 	/// <summary>
-	/// Static, so the count survives scene reloads; it is never reset to 2.
+	/// Static, so every instance shares it; Main sets it back to 2 on each visit.
 	/// </summary>
 	public static int LOADS = 2;       
 	
@@ -31,6 +31,7 @@ public class CameraAnim : MonoBehaviour {
 	}
 	
 	public void Main () {
+		LOADS = 2;
 		// First tick after 1 s, then every 4.3 s: load at about 5.3 s.
 		InvokeRepeating("GotHit", 1, 4.3f);
 	}

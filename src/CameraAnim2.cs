@@ -7,7 +7,7 @@ public class CameraAnim2 : MonoBehaviour {
 	public Texture2D screen2;               
 
 	/// <summary>
-	/// Shared across all instances and scene loads; a second visit starts at 0.
+	/// Static, so every instance shares it; Main sets it back to 2 on each visit.
 	/// </summary>
 	public static int LOADS = 2;  
 	
@@ -30,6 +30,7 @@ public class CameraAnim2 : MonoBehaviour {
 	}
 	
 	public void Main () {
+		LOADS = 2;
 		// Ticks at 1 s and 3.3 s, so scene 21 loads near 3.3 s.
 		InvokeRepeating("GotHit", 1, 2.3f);
 	}

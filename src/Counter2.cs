@@ -18,7 +18,8 @@ public class Counter2 : MonoBehaviour
 	public virtual void OnTriggerEnter(Collider info)
 	{
 		Transform transform = (Transform)UnityEngine.Object.Instantiate(coin2, base.gameObject.transform.position, Quaternion.identity);
-		base.audio.PlayOneShot(moneySound2);
+		// The coin goes this frame, so the sound plays from a source of its own.
+		AudioSource.PlayClipAtPoint(moneySound2, base.gameObject.transform.position);
 		UnityEngine.Object.Destroy(base.gameObject);
 		// Each pickup adds 100, e.g. three coins give 300.
 		score.gscore += 100;

@@ -52,6 +52,7 @@ public class DyingScreen : MonoBehaviour
     public void Main()
     {
      
+        LOADS = 2;
         // Decrements at 1 s, then every 2.3 s, so the scene loads about 3.3 s in.
         InvokeRepeating("GotHit", 1f, 2.3f);
      

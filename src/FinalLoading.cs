@@ -7,7 +7,7 @@ public class FinalLoading : MonoBehaviour {
 	public Texture2D screen2;
 	
 	/// <summary>
-	/// Static counter, kept across scene loads and never reset.
+	/// Static, so every instance shares it; Main sets it back to 2 on each visit.
 	/// </summary>
 	public static int LOADS = 2;  
 	
@@ -30,6 +30,7 @@ public class FinalLoading : MonoBehaviour {
 	}
 	
 	public void Main () {
+		LOADS = 2;
 		// Ticks at 1 s then 3.3 s; scene 32 loads afterwards.
 		InvokeRepeating("GotHit", 1, 2.3f);
 	}

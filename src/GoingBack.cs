@@ -7,7 +7,7 @@ public class GoingBack : MonoBehaviour {
 	public Texture2D wait2;
 	
 	/// <summary>
-	/// Shared static; returning here after it hits 0 loads instantly.
+	/// Static, so every instance shares it; Main sets it back to 2 on each visit.
 	/// </summary>
 	public static int LOADS = 2;  
 	
@@ -30,6 +30,7 @@ public class GoingBack : MonoBehaviour {
 	}
 	
 	public void Main () {
+		LOADS = 2;
 		// Ticks at 1 s and 4.3 s, then scene 35 loads.
 		InvokeRepeating("GotHit", 1, 3.3f);
 	}

@@ -40,6 +40,7 @@ public class LoadingChapter2 : MonoBehaviour
 
 	public virtual void Main()
 	{
+		LOADS = 2;
 		// First decrement after 1 second, then one every 3.3 seconds.
 		InvokeRepeating("GotHit", (float)1, 3.3f);
 	}

@@ -39,6 +39,7 @@ public class LoadingChapter3 : MonoBehaviour
 
     public virtual void Main()
     {
+        LOADS = 2;
         // The first call comes after 1 s, then every 3.3 s. Game2 shows first, Game1 from 1 s, and
         // scene 15 loads from 4.3 s.
         InvokeRepeating("GotHit", 1, 3.3f);

@@ -7,7 +7,7 @@ public class LoadingCutScene2 : MonoBehaviour {
 	public Texture2D Game2;           
 	
 	/// <summary>
-	/// Static counter, never restored, so reopening this scene loads immediately.
+	/// Static, so every instance shares it; Main sets it back to 2 on each visit.
 	/// </summary>
 	public static int LOADS = 2;      
 	
@@ -30,6 +30,7 @@ public class LoadingCutScene2 : MonoBehaviour {
 	}
 	
 	public void Main () {
+		LOADS = 2;
 		// Two ticks, at 1 s and 4.3 s, reach the load case.
 		InvokeRepeating("GotHit", 1, 3.3f);
 	}

@@ -26,6 +26,7 @@ public class LoadingSceneCut : MonoBehaviour
 	}
 
 	public virtual  void  Main (){
+		LOADS = 2;
 		// Counts down after 1 s and then every 3.3 s. That shows Game2, switches to Game1 at 1 s,
 		// and loads scene 18 at 4.3 s.
 		InvokeRepeating( "GotHit", ( ( float )1 ), 3.3f );

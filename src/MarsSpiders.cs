@@ -7,7 +7,7 @@ public class MarsSpiders : MonoBehaviour {
 	public Texture2D wait2;
 	
 	/// <summary>
-	/// Static, so it stays 0 or below after the first run.
+	/// Static, so every instance shares it; Main sets it back to 2 on each visit.
 	/// </summary>
 	public static int LOADS = 2;  
 	
@@ -30,6 +30,7 @@ public class MarsSpiders : MonoBehaviour {
 	}
 	
 	public void Main () {
+		LOADS = 2;
 		// Scene 3 loads after ticks at 1 s and 4.3 s.
 		InvokeRepeating("GotHit", 1, 3.3f);
 	}

@@ -7,7 +7,7 @@ public class ShootingLoading : MonoBehaviour {
 	public Texture2D screen2;  
 
 	/// <summary>
-	/// Static and never reset, so a revisit skips straight to loading.
+	/// Static, so every instance shares it; Main sets it back to 2 on each visit.
 	/// </summary>
 	public static int LOADS = 2;      
 	
@@ -30,6 +30,7 @@ public class ShootingLoading : MonoBehaviour {
 	}
 	
 	public void Main () {
+		LOADS = 2;
 		// Two ticks at 1 s and 3.3 s before scene 26 loads.
 		InvokeRepeating("GotHit", 1, 2.3f);
 	}

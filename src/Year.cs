@@ -26,6 +26,7 @@ public class Year : MonoBehaviour
 	}
 
 	public virtual  void  Main (){
+		LOADS = 2;
 		// Decrements after 1 s and then every 1.1 s. Screen2 shows first, screen1 at 1 s, and
 		// scene 8 loads at 2.1 s.
 		InvokeRepeating( "GotHit", ( ( float )1 ), 1.1f );

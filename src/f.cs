@@ -50,6 +50,7 @@ public class f : MonoBehaviour
     // Use this for initialization
     public void Main()
     {
+        LOADS = 2;
         // First decrement at 0.5 s, then every 0.1 s, so the scene loads about 0.6 s in.
         InvokeRepeating("GotHit", 0.5f, 0.1f);
     }

@@ -85,24 +85,28 @@ public class Jobs
     [InlineData(typeof(f), 29)]
     public void LoadingScreenShowsSecondImageThenFirstThenLoads(Type type, int level)
     {
-        type.GetField("LOADS").SetValue(null, 2);
-        GameObject screen = Make("screen", typeof(GUITexture), type);
         string[] images = type.GetFields().Where(field => field.FieldType == typeof(Texture2D))
             .Select(field => field.Name).OrderBy(name => name, StringComparer.Ordinal).ToArray();
-        foreach (string image in images)
-            Set(screen.GetComponent(type), image, new Texture2D(image));
-        GUITexture shown = screen.GetComponent<GUITexture>();
-        List<string> seen = new List<string>();
-        for (int frame = 0; frame < 200 && Application.loadedLevel == 0; frame++)
+        // A second visit in the same session shows both images again.
+        for (int visit = 0; visit < 2; visit++)
         {
-            Run(1, 0.05f);
-            if (seen.LastOrDefault() != shown.texture.name)
-                seen.Add(shown.texture.name);
+            PlayerLoop.Reset();
+            GameObject screen = Make("screen", typeof(GUITexture), type);
+            foreach (string image in images)
+                Set(screen.GetComponent(type), image, new Texture2D(image));
+            GUITexture shown = screen.GetComponent<GUITexture>();
+            List<string> seen = new List<string>();
+            for (int frame = 0; frame < 200 && Application.loadedLevel == 0; frame++)
+            {
+                Run(1, 0.05f);
+                if (seen.LastOrDefault() != shown.texture.name)
+                    seen.Add(shown.texture.name);
+            }
+            Assert.Equal(new[] { images[1], images[0] }, seen);
+            Assert.Equal(0, type.GetField("LOADS").GetValue(null));
+            Assert.Equal(level, Application.loadedLevel);
+            Assert.True(screen == null);
         }
-        Assert.Equal(new[] { images[1], images[0] }, seen);
-        Assert.Equal(0, type.GetField("LOADS").GetValue(null));
-        Assert.Equal(level, Application.loadedLevel);
-        Assert.True(screen == null);
     }
 
     [Theory]
@@ -617,15 +621,15 @@ public class Jobs
         coin.GetComponent<Counter2>().coin2 = Make("sparkle").transform;
         coin.GetComponent<Counter2>().moneySound2 = new AudioClip("money");
         Place(coin, 5);
-        AudioSource sound = coin.GetComponent<AudioSource>();
         Run(1);
         Assert.Equal(new[] { "Score: 0", "Score: 0" }, GUI.drawn);
         Place(hero, 5);
         Run(1);
         Assert.Equal(new[] { "Score: 100", "Score: 100" }, GUI.drawn);
-        Assert.Equal("money", sound.played.Single().name);
         Assert.NotNull(GameObject.Find("sparkle(Clone)"));
         Assert.True(coin == null);
+        // The money sound outlives the coin that is removed in the same frame.
+        Assert.Equal("money", GameObject.Find("One shot audio").GetComponent<AudioSource>().played.Single().name);
     }
 
     [Fact]

@@ -90,6 +90,17 @@ namespace UnityEngine
                 played.Add(clip);
         }
 
+        /// <summary>
+        /// Plays the clip from a new object at the position; clips have no length here, so the
+        /// object stays until the scene unloads.
+        /// </summary>
+        public static void PlayClipAtPoint(AudioClip clip, Vector3 position)
+        {
+            GameObject oneShot = new GameObject("One shot audio");
+            oneShot.transform.position = position;
+            ((AudioSource)oneShot.AddComponent(typeof(AudioSource))).PlayOneShot(clip);
+        }
+
         internal override Component CloneFor(GameObject owner)
         {
             AudioSource clone = (AudioSource)base.CloneFor(owner);
