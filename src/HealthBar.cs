@@ -25,7 +25,8 @@ public class HealthBar : MonoBehaviour
         playerName = GUILayout.TextField(playerName);
         // The name is saved on every OnGUI pass.
         PlayerPrefs.SetString("Player", playerName);
-        if (GUI.Button((new Rect(450, 120, 400, 30)), guiControlsButton))
+        // Inside the area, positions count from its corner: the button spans the area's width.
+        if (GUI.Button((new Rect(0, 120, 300, 30)), guiControlsButton))
         {
         }
         GUILayout.EndArea();
