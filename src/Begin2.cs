@@ -11,7 +11,7 @@ public class Begin2 : MonoBehaviour
 	public virtual void Start()
 	{
 		// Freezing time holds the scene until the first left click.
-		Time.timeScale = (float)0;
+		Time.timeScale = 0;
 	}
 
 	public virtual void Update()
@@ -19,7 +19,7 @@ public class Begin2 : MonoBehaviour
 		if (Input.GetMouseButton(0))
 		{
 			UnityEngine.Object.Destroy(base.gameObject);
-			Time.timeScale = (float)1;
+			Time.timeScale = 1;
 		}
 	}
 

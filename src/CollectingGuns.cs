@@ -16,7 +16,7 @@ public class CollectingGuns : MonoBehaviour
     {
         // Only a tag that exactly matches "Player" counts. Each hit takes 100 of 5000 and loads
         // level 11.
-        if ((String.Compare(hit.gameObject.tag, "Player", StringComparison.Ordinal) == 0))
+        if (hit.gameObject.tag == "Player")
         {
             print(health);
             if ((health > 0))

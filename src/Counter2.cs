@@ -17,7 +17,7 @@ public class Counter2 : MonoBehaviour
 	/// </summary>
 	public virtual void OnTriggerEnter(Collider info)
 	{
-		Transform transform = (Transform)UnityEngine.Object.Instantiate(coin2, base.gameObject.transform.position, Quaternion.identity);
+		UnityEngine.Object.Instantiate(coin2, base.gameObject.transform.position, Quaternion.identity);
 		// The coin goes this frame, so the sound plays from a source of its own.
 		AudioSource.PlayClipAtPoint(moneySound2, base.gameObject.transform.position);
 		UnityEngine.Object.Destroy(base.gameObject);

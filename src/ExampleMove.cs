@@ -35,8 +35,7 @@ public class ExampleMove : MonoBehaviour
         }
         if (spider)
         {
-            float distance = default(float);
-            distance = Vector3.Distance(GameObject.FindWithTag("Player").transform.position, base.transform.position);
+            float distance = Vector3.Distance(GameObject.FindWithTag("Player").transform.position, base.transform.position);
             // Dash needs the player 30 or more units away, yet heads for target at 15 units/s.
             if (!(distance >= 30))
             {

@@ -33,8 +33,7 @@ public class ExampleMove2 : MonoBehaviour
         }
         if (spider)
         {
-            float distance = default(float);
-            distance = Vector3.Distance(GameObject.FindWithTag("Player").transform.position, base.transform.position);
+            float distance = Vector3.Distance(GameObject.FindWithTag("Player").transform.position, base.transform.position);
             // Below 30 units from the player, Update ends here. Otherwise the dash also runs, so
             // both moves can apply in one frame.
             if (!(distance >= 30))

@@ -14,14 +14,14 @@ public class Explosion : MonoBehaviour
 		// Only a "ball" contact triggers this. It spawns four prefabs, all unrotated at this
 		// object's position.
 		if ((  other.gameObject.tag == "ball" )) {
-			Transform go1 = ( ( Transform )UnityEngine.Object.Instantiate( this.explosion, this.gameObject.transform.position, Quaternion.identity ) );
+			UnityEngine.Object.Instantiate( this.explosion, this.gameObject.transform.position, Quaternion.identity );
 			this.audio.PlayOneShot( ExplosionSound );
-			Transform go2 = ( ( Transform )UnityEngine.Object.Instantiate( this.Fire, this.gameObject.transform.position, Quaternion.identity ) );
+			UnityEngine.Object.Instantiate( this.Fire, this.gameObject.transform.position, Quaternion.identity );
 			// PlayOneShot layers clips, so the explosion and fire sounds play together rather than
 			// one replacing the other.
 			this.audio.PlayOneShot( FireSound );
-			Transform go3 = ( ( Transform )UnityEngine.Object.Instantiate( this.Fire2, this.gameObject.transform.position, Quaternion.identity ) );
-			Transform go4 = ( ( Transform )UnityEngine.Object.Instantiate( this.Zera, this.gameObject.transform.position, Quaternion.identity ) );
+			UnityEngine.Object.Instantiate( this.Fire2, this.gameObject.transform.position, Quaternion.identity );
+			UnityEngine.Object.Instantiate( this.Zera, this.gameObject.transform.position, Quaternion.identity );
 		}
 	}
 	

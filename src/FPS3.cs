@@ -16,11 +16,11 @@ public class FPS3 : MonoBehaviour
 		// Moves only while the left button is held. Mouse movement to the right moves the object
 		// toward negative x.
 		if ((  Input.GetMouseButton( 0 ) )) {
-			Vector3 temp1_ = this.transform.position;
+			Vector3 position = this.transform.position;
 			// Scaling by deltaTime keeps the drift frame-rate independent. For example, Mouse X 5
 			// × speed 0.1 gives 0.5 units per second.
-			temp1_.x = ( ( this.transform.position.x - ( ( Input.GetAxis( "Mouse X" ) * speed ) * Time.deltaTime ) ) );
-			this.transform.position = temp1_;
+			position.x = ( ( this.transform.position.x - ( ( Input.GetAxis( "Mouse X" ) * speed ) * Time.deltaTime ) ) );
+			this.transform.position = position;
 			this.transform.Translate( Vector3.forward * speed );
 			this.transform.Translate( Vector3.back * speed );
 		}

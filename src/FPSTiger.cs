@@ -40,10 +40,10 @@ public class FPSTiger : MonoBehaviour
             animation["shooting"].speed = 2.5F;
             // Objects named "Spawn" and "Spawn2" must exist, and both prefabs need a Rigidbody.
             // Each bullet is pushed along this object's forward, not the spawn's.
-            Transform temp = (Transform)Instantiate(bullitPrefab, (GameObject.Find("Spawn").transform.position), Quaternion.identity);
-            ((Component)temp).rigidbody.AddForce((transform.forward * 4000));
-            Transform temp2 = (Transform)Instantiate(bullitPrefab2, (GameObject.Find("Spawn2").transform.position), Quaternion.identity);
-            ((Component)temp2).rigidbody.AddForce((transform.forward * 4000));
+            Transform bullet = (Transform)Instantiate(bullitPrefab, (GameObject.Find("Spawn").transform.position), Quaternion.identity);
+            bullet.rigidbody.AddForce((transform.forward * 4000));
+            Transform bullet2 = (Transform)Instantiate(bullitPrefab2, (GameObject.Find("Spawn2").transform.position), Quaternion.identity);
+            bullet2.rigidbody.AddForce((transform.forward * 4000));
         }
     }
 } // CLASS

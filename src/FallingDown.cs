@@ -15,7 +15,7 @@ public class FallingDown : MonoBehaviour
     public virtual void OnCollisionEnter(Collision hit)
     {
         // Only an exact "Player" tag counts. Each hit takes 100 of 5000 and loads level 27.
-        if ((String.Compare(hit.gameObject.tag, "Player", StringComparison.Ordinal) == 0))
+        if (hit.gameObject.tag == "Player")
         {
             print(health);
             if ((health > 0))

@@ -26,7 +26,7 @@ public class HealthPlayer : MonoBehaviour
     {
         if ((other.collider.tag == "Bullet2"))
         {
-            Transform clone = (Transform)Instantiate(hit, (this.gameObject.transform.position), Quaternion.identity);
+            Instantiate(hit, this.gameObject.transform.position, Quaternion.identity);
             this.Lives--;
             audio.PlayOneShot(HitSound);
         }

@@ -26,7 +26,7 @@ public class HealthTiger : MonoBehaviour
         if ((other.collider.tag == "Bullet"))
         {
             this.Lives--;
-            Transform clone = (Transform)Instantiate(touch, (this.gameObject.transform.position), Quaternion.identity);
+            Instantiate(touch, this.gameObject.transform.position, Quaternion.identity);
         }
         // This is outside the tag test, so any later collision loads level 28.
         if ((this.Lives <= 0)) { Application.LoadLevel(28); }

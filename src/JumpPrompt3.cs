@@ -9,7 +9,7 @@ public class JumpPrompt3 : MonoBehaviour
 		// Only Player-tagged contacts count. Each contact spawns another unrotated copy at this
 		// object's position.
 		if ((  other.gameObject.tag == "Player" )) {
-			Transform go3 = ( ( Transform )UnityEngine.Object.Instantiate( this.JumpPrompt, this.gameObject.transform.position, Quaternion.identity ) );
+			UnityEngine.Object.Instantiate( this.JumpPrompt, this.gameObject.transform.position, Quaternion.identity );
 		}
 	}
 	

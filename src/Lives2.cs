@@ -86,7 +86,7 @@ public class Lives2 : MonoBehaviour
             Lives--;
             // Spawns at the hero's current position with no rotation. The prefab field for this
             // number must be assigned, or Instantiate has nothing to copy.
-            Transform instantiatedExplosionPrefab = (Transform) Instantiate(explosion26, gameObject.transform.position, Quaternion.identity);
+            Instantiate(explosion26, gameObject.transform.position, Quaternion.identity);
             // Needs an AudioSource on this object. PlayOneShot lets clips overlap, so hits close
             // together each make a sound.
             audio.PlayOneShot(PainSound26);
@@ -94,115 +94,115 @@ public class Lives2 : MonoBehaviour
         if (hit.collider.tag == "collide27")
         {
             Lives--;
-             Transform instantiatedExplosionPrefab1 = (Transform) Instantiate(explosion27, gameObject.transform.position, Quaternion.identity);
+             Instantiate(explosion27, gameObject.transform.position, Quaternion.identity);
              audio.PlayOneShot(PainSound27);
         }
         if (hit.collider.tag == "collide28")
             {
                 Lives--;
-                Transform instantiatedExplosionPrefab2 = (Transform) Instantiate(explosion28, gameObject.transform.position, Quaternion.identity);
+                Instantiate(explosion28, gameObject.transform.position, Quaternion.identity);
                  audio.PlayOneShot(PainSound28); 
             }
             if (hit.collider.tag == "collide29")
             {
                 Lives--;
-                Transform instantiatedExplosionPrefab3 = (Transform) Instantiate(explosion29, gameObject.transform.position, Quaternion.identity);
+                Instantiate(explosion29, gameObject.transform.position, Quaternion.identity);
                  audio.PlayOneShot(PainSound29);
             }
             if (hit.collider.tag == "collide30")
             {
                 Lives--;
-                 Transform instantiatedExplosionPrefab4 = (Transform) Instantiate(explosion30, gameObject.transform.position, Quaternion.identity);
+                 Instantiate(explosion30, gameObject.transform.position, Quaternion.identity);
                  audio.PlayOneShot(PainSound30);
             }
             if (hit.collider.tag == "collide31")
             {
                 Lives--;
-                Transform instantiatedExplosionPrefab5 = (Transform) Instantiate(explosion31, gameObject.transform.position, Quaternion.identity);
+                Instantiate(explosion31, gameObject.transform.position, Quaternion.identity);
                  audio.PlayOneShot(PainSound31);
             }
             if (hit.collider.tag == "collide32")
             {
                 Lives--;
-                Transform instantiatedExplosionPrefab6 = (Transform) Instantiate(explosion32, gameObject.transform.position, Quaternion.identity);
+                Instantiate(explosion32, gameObject.transform.position, Quaternion.identity);
                 audio.PlayOneShot(PainSound32);
             }
             if (hit.collider.tag == "collide33")
             {
                 Lives--;
-                 Transform instantiatedExplosionPrefab7 = (Transform) Instantiate(explosion33, gameObject.transform.position, Quaternion.identity);
+                 Instantiate(explosion33, gameObject.transform.position, Quaternion.identity);
                 audio.PlayOneShot(PainSound33);
             }
             if (hit.collider.tag == "collide34")
             {
                 Lives--;
-                 Transform instantiatedExplosionPrefab8 = (Transform) Instantiate(explosion34, gameObject.transform.position, Quaternion.identity);
+                 Instantiate(explosion34, gameObject.transform.position, Quaternion.identity);
                  audio.PlayOneShot(PainSound34);
             }
             if (hit.collider.tag == "collide35")
             {
                 Lives--;
-                Transform instantiatedExplosionPrefab9 = (Transform) Instantiate(explosion35, gameObject.transform.position, Quaternion.identity);
+                Instantiate(explosion35, gameObject.transform.position, Quaternion.identity);
                 audio.PlayOneShot(PainSound35);
             }
             if (hit.collider.tag == "collide36")
             {
                 Lives--;
-                Transform instantiatedExplosionPrefab10 = (Transform) Instantiate(explosion36, gameObject.transform.position, Quaternion.identity);
+                Instantiate(explosion36, gameObject.transform.position, Quaternion.identity);
                  audio.PlayOneShot(PainSound36);
             }
             if (hit.collider.tag == "collide37")
             {
                 Lives--;
-                Transform instantiatedExplosionPrefab11 = (Transform) Instantiate(explosion37, gameObject.transform.position, Quaternion.identity);
+                Instantiate(explosion37, gameObject.transform.position, Quaternion.identity);
                 audio.PlayOneShot(PainSound37);
             }
             if (hit.collider.tag == "collide38")
             {
                 Lives--;
-                Transform instantiatedExplosionPrefab12 = (Transform) Instantiate(explosion38, gameObject.transform.position, Quaternion.identity);
+                Instantiate(explosion38, gameObject.transform.position, Quaternion.identity);
                  audio.PlayOneShot(PainSound38);
             }
             if (hit.collider.tag == "collide39")
             {
                 Lives--;
-                Transform instantiatedExplosionPrefab13 = (Transform) Instantiate(explosion39, gameObject.transform.position, Quaternion.identity);
+                Instantiate(explosion39, gameObject.transform.position, Quaternion.identity);
                 audio.PlayOneShot(PainSound39);
             }
             if (hit.collider.tag == "collide40")
             {
                 Lives--;
-                Transform instantiatedExplosionPrefab14 = (Transform) Instantiate(explosion40, gameObject.transform.position, Quaternion.identity);
+                Instantiate(explosion40, gameObject.transform.position, Quaternion.identity);
                 audio.PlayOneShot(PainSound40);
             }
             if (hit.collider.tag == "collide41")
             {
                 Lives--;
-                Transform instantiatedExplosionPrefab15 = (Transform) Instantiate(explosion41, gameObject.transform.position, Quaternion.identity);
+                Instantiate(explosion41, gameObject.transform.position, Quaternion.identity);
                 audio.PlayOneShot(PainSound41);
             }
             if (hit.collider.tag == "collide42")
             {
                 Lives--;
-                Transform instantiatedExplosionPrefab16 = (Transform) Instantiate(explosion42, gameObject.transform.position, Quaternion.identity);
+                Instantiate(explosion42, gameObject.transform.position, Quaternion.identity);
                 audio.PlayOneShot(PainSound42);
             }
             if (hit.collider.tag == "collide43")
             {
                 Lives--;
-                Transform instantiatedExplosionPrefab17 = (Transform) Instantiate(explosion43, gameObject.transform.position, Quaternion.identity);
+                Instantiate(explosion43, gameObject.transform.position, Quaternion.identity);
                 audio.PlayOneShot(PainSound43);
             }
             if (hit.collider.tag == "collide44")
             {
                 Lives--;
-                Transform instantiatedExplosionPrefab18 = (Transform) Instantiate(explosion44, gameObject.transform.position, Quaternion.identity);
+                Instantiate(explosion44, gameObject.transform.position, Quaternion.identity);
                 audio.PlayOneShot(PainSound44);
             }
             if (hit.collider.tag == "collide45")
             {
                 Lives--;
-                Transform instantiatedExplosionPrefab19 = (Transform) Instantiate(explosion45, gameObject.transform.position, Quaternion.identity);
+                Instantiate(explosion45, gameObject.transform.position, Quaternion.identity);
                 audio.PlayOneShot(PainSound45);
             }
         if (hit.collider.tag == "down3")
@@ -210,7 +210,7 @@ public class Lives2 : MonoBehaviour
             // Takes ten lives at once. From the starting 2 this leaves -8, which ends the run at
             // the check below.
             Lives -= 10;
-            Transform instantiatedExplosionPrefab20 = (Transform) Instantiate(down3, gameObject.transform.position, Quaternion.identity);
+            Instantiate(down3, gameObject.transform.position, Quaternion.identity);
             audio.PlayOneShot(PainSounddown3); 
         }
         // Pills have no upper limit. Each pill contact adds one life, even after earlier pills.

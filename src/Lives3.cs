@@ -70,89 +70,89 @@ public class Lives3 : MonoBehaviour
 		// tag, prefab and clip together.
 		if ((  hit.collider.tag == "collide46" )) {
 			this.Lives--;
-			Transform go3 = ( ( Transform )UnityEngine.Object.Instantiate( this.explosion46, this.gameObject.transform.position, Quaternion.identity ) );
+			UnityEngine.Object.Instantiate( this.explosion46, this.gameObject.transform.position, Quaternion.identity );
 			// PlayOneShot needs an AudioSource on this object. It overlaps with any clip already
 			// playing rather than cutting it off.
 			this.audio.PlayOneShot( PainSound46 );
 		}
 		if ((  hit.collider.tag == "collide47" )) {
 			this.Lives--;
-			Transform go4 = ( ( Transform )UnityEngine.Object.Instantiate( this.explosion47, this.gameObject.transform.position, Quaternion.identity ) );
+			UnityEngine.Object.Instantiate( this.explosion47, this.gameObject.transform.position, Quaternion.identity );
 			this.audio.PlayOneShot( PainSound47 );
 		}
 		if ((  hit.collider.tag == "collide48" )) {
 			this.Lives--;
-			Transform go5 = ( ( Transform )UnityEngine.Object.Instantiate( this.explosion48, this.gameObject.transform.position, Quaternion.identity ) );
+			UnityEngine.Object.Instantiate( this.explosion48, this.gameObject.transform.position, Quaternion.identity );
 			this.audio.PlayOneShot( PainSound48 );
 		}
 		if ((  hit.collider.tag == "collide49" )) {
 			this.Lives--;
-			Transform go6 = ( ( Transform )UnityEngine.Object.Instantiate( this.explosion49, this.gameObject.transform.position, Quaternion.identity ) );
+			UnityEngine.Object.Instantiate( this.explosion49, this.gameObject.transform.position, Quaternion.identity );
 			this.audio.PlayOneShot( PainSound49 );
 		}
 		if ((  hit.collider.tag == "collide50" )) {
 			this.Lives--;
-			Transform go7 = ( ( Transform )UnityEngine.Object.Instantiate( this.explosion50, this.gameObject.transform.position, Quaternion.identity ) );
+			UnityEngine.Object.Instantiate( this.explosion50, this.gameObject.transform.position, Quaternion.identity );
 			this.audio.PlayOneShot( PainSound50 );
 		}
 		if ((  hit.collider.tag == "collide51" )) {
 			this.Lives--;
-			Transform go8 = ( ( Transform )UnityEngine.Object.Instantiate( this.explosion51, this.gameObject.transform.position, Quaternion.identity ) );
+			UnityEngine.Object.Instantiate( this.explosion51, this.gameObject.transform.position, Quaternion.identity );
 			this.audio.PlayOneShot( PainSound51 );
 		}
 		if ((  hit.collider.tag == "collide52" )) {
 			this.Lives--;
-			Transform go9 = ( ( Transform )UnityEngine.Object.Instantiate( this.explosion52, this.gameObject.transform.position, Quaternion.identity ) );
+			UnityEngine.Object.Instantiate( this.explosion52, this.gameObject.transform.position, Quaternion.identity );
 			this.audio.PlayOneShot( PainSound52 );
 		}
 		if ((  hit.collider.tag == "collide53" )) {
 			this.Lives--;
-			Transform go10 = ( ( Transform )UnityEngine.Object.Instantiate( this.explosion53, this.gameObject.transform.position, Quaternion.identity ) );
+			UnityEngine.Object.Instantiate( this.explosion53, this.gameObject.transform.position, Quaternion.identity );
 			this.audio.PlayOneShot( PainSound53 );
 		}
 		if ((  hit.collider.tag == "collide54" )) {
 			this.Lives--;
-			Transform go11 = ( ( Transform )UnityEngine.Object.Instantiate( this.explosion54, this.gameObject.transform.position, Quaternion.identity ) );
+			UnityEngine.Object.Instantiate( this.explosion54, this.gameObject.transform.position, Quaternion.identity );
 			this.audio.PlayOneShot( PainSound54 );
 		}
 		if ((  hit.collider.tag == "collide55" )) {
 			this.Lives--;
-			Transform go12 = ( ( Transform )UnityEngine.Object.Instantiate( this.explosion55, this.gameObject.transform.position, Quaternion.identity ) );
+			UnityEngine.Object.Instantiate( this.explosion55, this.gameObject.transform.position, Quaternion.identity );
 			this.audio.PlayOneShot( PainSound55 );
 		}
 		if ((  hit.collider.tag == "collide56" )) {
 			this.Lives--;
-			Transform go13 = ( ( Transform )UnityEngine.Object.Instantiate( this.explosion56, this.gameObject.transform.position, Quaternion.identity ) );
+			UnityEngine.Object.Instantiate( this.explosion56, this.gameObject.transform.position, Quaternion.identity );
 			this.audio.PlayOneShot( PainSound56 );
 		}
 		if ((  hit.collider.tag == "collide57" )) {
 			this.Lives--;
-			Transform go14 = ( ( Transform )UnityEngine.Object.Instantiate( this.explosion57, this.gameObject.transform.position, Quaternion.identity ) );
+			UnityEngine.Object.Instantiate( this.explosion57, this.gameObject.transform.position, Quaternion.identity );
 			this.audio.PlayOneShot( PainSound57 );
 		}
 		if ((  hit.collider.tag == "collide58" )) {
 			this.Lives--;
-			Transform go15 = ( ( Transform )UnityEngine.Object.Instantiate( this.explosion58, this.gameObject.transform.position, Quaternion.identity ) );
+			UnityEngine.Object.Instantiate( this.explosion58, this.gameObject.transform.position, Quaternion.identity );
 			this.audio.PlayOneShot( PainSound58 );
 		}
 		if ((  hit.collider.tag == "collide59" )) {
 			this.Lives--;
-			Transform go16 = ( ( Transform )UnityEngine.Object.Instantiate( this.explosion59, this.gameObject.transform.position, Quaternion.identity ) );
+			UnityEngine.Object.Instantiate( this.explosion59, this.gameObject.transform.position, Quaternion.identity );
 			this.audio.PlayOneShot( PainSound59 );
 		}
 		if ((  hit.collider.tag == "collide60" )) {
 			this.Lives--;
-			Transform go17 = ( ( Transform )UnityEngine.Object.Instantiate( this.explosion60, this.gameObject.transform.position, Quaternion.identity ) );
+			UnityEngine.Object.Instantiate( this.explosion60, this.gameObject.transform.position, Quaternion.identity );
 			this.audio.PlayOneShot( PainSound60 );
 		}
 		if ((  hit.collider.tag == "collide61" )) {
 			this.Lives--;
-			Transform go18 = ( ( Transform )UnityEngine.Object.Instantiate( this.explosion61, this.gameObject.transform.position, Quaternion.identity ) );
+			UnityEngine.Object.Instantiate( this.explosion61, this.gameObject.transform.position, Quaternion.identity );
 			this.audio.PlayOneShot( PainSound61 );
 		}
 		if ((  hit.collider.tag == "collide62" )) {
 			this.Lives--;
-			Transform go19 = ( ( Transform )UnityEngine.Object.Instantiate( this.explosion62, this.gameObject.transform.position, Quaternion.identity ) );
+			UnityEngine.Object.Instantiate( this.explosion62, this.gameObject.transform.position, Quaternion.identity );
 			this.audio.PlayOneShot( PainSound62 );
 		}
 		// Each pill tag restores one life with no effect or sound. Touching the same pill again
@@ -164,7 +164,7 @@ public class Lives3 : MonoBehaviour
 			// Costs ten lives at once, so from the starting 2 this leaves −8 and ends the game on
 			// this same contact.
 			this.Lives -= 10;
-			Transform go20 = ( ( Transform )UnityEngine.Object.Instantiate( this.down4, this.gameObject.transform.position, Quaternion.identity ) );
+			UnityEngine.Object.Instantiate( this.down4, this.gameObject.transform.position, Quaternion.identity );
 			this.audio.PlayOneShot( PainSounddown4 );
 		}
 		// Checked after the changes above. Reaching exactly 0 ends the game too, for example from

@@ -18,16 +18,15 @@ public class LoadingChapter2 : MonoBehaviour
 	public virtual void Update()
 	{
 		// LOADS counts down 2, 1, 0: Game2 shows first, then Game1, and scene 12 loads at 0.
-		int num = LOADS;
-		if (num == 2)
+		if (LOADS == 2)
 		{
 			base.guiTexture.texture = Game2;
 		}
-		else if (num == 1)
+		else if (LOADS == 1)
 		{
 			base.guiTexture.texture = Game1;
 		}
-		else if (num == 0)
+		else if (LOADS == 0)
 		{
 			Application.LoadLevel(12);
 		}
@@ -42,6 +41,6 @@ public class LoadingChapter2 : MonoBehaviour
 	{
 		LOADS = 2;
 		// First decrement after 1 second, then one every 3.3 seconds.
-		InvokeRepeating("GotHit", (float)1, 3.3f);
+		InvokeRepeating("GotHit", 1, 3.3f);
 	}
 }

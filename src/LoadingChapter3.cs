@@ -17,16 +17,15 @@ public class LoadingChapter3 : MonoBehaviour
 
     public virtual void Update()
     {
-        int currentLoad = LOADS;
-        if (currentLoad == 2)
+        if (LOADS == 2)
         {
             guiTexture.texture = Game2;
         }
-        else if (currentLoad == 1)
+        else if (LOADS == 1)
         {
             guiTexture.texture = Game1;
         }
-        else if (currentLoad == 0)
+        else if (LOADS == 0)
         {
             Application.LoadLevel(15);
         }

@@ -9,14 +9,13 @@ public class LoadingSceneCut : MonoBehaviour
 	public static int LOADS = 2;
 
 	public virtual  void  Update (){
-		int switch1 = LOADS;
-		if (switch1 == 2) {
+		if (LOADS == 2) {
 			this.guiTexture.texture = Game2;
 		}
-		else if (switch1 == 1) {
+		else if (LOADS == 1) {
 			this.guiTexture.texture = Game1;
 		}
-		else if (switch1 == 0) {
+		else if (LOADS == 0) {
 			Application.LoadLevel( 18 );
 		}
 	}
@@ -29,6 +28,6 @@ public class LoadingSceneCut : MonoBehaviour
 		LOADS = 2;
 		// Counts down after 1 s and then every 3.3 s. That shows Game2, switches to Game1 at 1 s,
 		// and loads scene 18 at 4.3 s.
-		InvokeRepeating( "GotHit", ( ( float )1 ), 3.3f );
+		InvokeRepeating( "GotHit", 1, 3.3f );
 	}
 }

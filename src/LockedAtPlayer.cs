@@ -55,8 +55,7 @@ public class LockedAtPlayer : MonoBehaviour
         if (!System.Object.Equals(seconds, savedTime))
         {
 
-            Transform clone;
-            clone = (Transform)Instantiate(bullitPrefab3, GameObject.Find("Spawn3").transform.position, Quaternion.identity);
+            Transform clone = (Transform)Instantiate(bullitPrefab3, GameObject.Find("Spawn3").transform.position, Quaternion.identity);
 
             // Add velocity to the bullet
             clone.rigidbody.AddForce(transform.forward * 1000);

@@ -14,7 +14,7 @@ public class MainWall : MonoBehaviour
 		// Only Player contacts count. Health starts at 5000, loses 100 per hit, and each counted
 		// hit loads scene 7.
 		if ((  hit.gameObject.tag == "Player" )) {
-			print( ( ( object )this.health ) );
+			print( this.health );
 			if ((  this.health > 0 )) {
 				this.health -= 100f;
 				Application.LoadLevel( 7 );

@@ -14,7 +14,7 @@ public class MainWall4 : MonoBehaviour
 		// Only Player contacts count. Health starts at 5000 and drops 100 per hit, so 50 hits are
 		// allowed before the check fails.
 		if ((  hit.gameObject.tag == "Player" )) {
-			print( ( ( object )this.health ) );
+			print( this.health );
 			if ((  this.health > 0 )) {
 				this.health -= 100f;
 				// Loads scene 14, logging the health value before the decrement.

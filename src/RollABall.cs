@@ -28,11 +28,11 @@ public class RollABall : MonoBehaviour
 
     public virtual void LateUpdate()
     {
-        Vector3 rotation = (((Vector3)transform.position) - ((Vector3)previousPosition));
+        Vector3 rotation = transform.position - previousPosition;
         // The rolling axis is perpendicular to the travel: (x, z) becomes (z, 0, -x).
-        rotation = new Vector3((float)((Vector3)rotation).z, 0F, (float)-((Vector3)rotation).x);
+        rotation = new Vector3(rotation.z, 0F, -rotation.x);
         // Travel divided by circumference gives turns, and times 360 gives degrees.
-        transform.Rotate((((Vector3)rotation) / circ) * 360F, Space.World);
+        transform.Rotate((rotation / circ) * 360F, Space.World);
         previousPosition = transform.position;
     }
 } // CLASS

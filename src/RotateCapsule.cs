@@ -11,7 +11,7 @@ public class RotateCapsule : MonoBehaviour
 	public virtual void Update()
 	{
 		// Turns 5 degrees per frame about world Y, so speed follows frame rate.
-		base.transform.Rotate((float)0, (float)5, (float)0, Space.World);
+		base.transform.Rotate(0, 5, 0, Space.World);
 	}
 
 	public virtual void Main()

@@ -77,7 +77,7 @@ public class TouchMouseControl : MonoBehaviour
 		// Steering and jump only read while grounded; in the air the last direction carries on.
 		if (characterController.isGrounded)
 		{
-			moveDirection = new Vector3(Input.GetAxis("Horizontal"), (float)0, Input.GetAxis("Vertical"));
+			moveDirection = new Vector3(Input.GetAxis("Horizontal"), 0, Input.GetAxis("Vertical"));
 			moveDirection = base.transform.TransformDirection(moveDirection);
 			moveDirection *= speed;
 			if (Input.GetButton("Jump"))

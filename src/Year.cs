@@ -9,14 +9,13 @@ public class Year : MonoBehaviour
 	public static int LOADS = 2;
 
 	public virtual  void  Update (){
-		int switch1 = LOADS;
-		if (switch1 == 2) {
+		if (LOADS == 2) {
 			this.guiTexture.texture = screen2;
 		}
-		else if (switch1 == 1) {
+		else if (LOADS == 1) {
 			this.guiTexture.texture = screen1;
 		}
-		else if (switch1 == 0) {
+		else if (LOADS == 0) {
 			Application.LoadLevel( 8 );
 		}
 	}
@@ -29,6 +28,6 @@ public class Year : MonoBehaviour
 		LOADS = 2;
 		// Decrements after 1 s and then every 1.1 s. Screen2 shows first, screen1 at 1 s, and
 		// scene 8 loads at 2.1 s.
-		InvokeRepeating( "GotHit", ( ( float )1 ), 1.1f );
+		InvokeRepeating( "GotHit", 1, 1.1f );
 	}
 }

@@ -26,7 +26,7 @@ public class score : MonoBehaviour
 	public virtual void OnGUI()
 	{
 		// The button's click result is ignored; it only displays the score.
-		GUI.Button(new Rect((float)110, (float)10, (float)100, (float)30), RuntimeServices.op_Addition("Score: ", gscore));
+		GUI.Button(new Rect(110, 10, 100, 30), RuntimeServices.op_Addition("Score: ", gscore));
 	}
 
 	public virtual void Main()
