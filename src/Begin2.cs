@@ -4,10 +4,6 @@ using UnityEngine;
 [Serializable]
 public class Begin2 : MonoBehaviour
 {
-	public Begin2()
-	{
-	}
-
 	public virtual void Start()
 	{
 		// Freezing time holds the scene until the first left click.

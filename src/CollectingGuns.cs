@@ -26,4 +26,4 @@ public class CollectingGuns : MonoBehaviour
             }
         }
     }
-} // CLASS
+}

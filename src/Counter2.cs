@@ -8,10 +8,6 @@ public class Counter2 : MonoBehaviour
 
 	public AudioClip moneySound2;
 
-	public Counter2()
-	{
-	}
-
 	/// <summary>
 	/// Any collider entering counts, not only the player.
 	/// </summary>

@@ -4,10 +4,6 @@ using UnityEngine;
 [Serializable]
 public class Destroy4 : MonoBehaviour
 {
-	public Destroy4()
-	{
-	}
-
 	public virtual void OnCollisionEnter(Collision other)
 	{
 		// Any collision, whatever the other object, removes this object.

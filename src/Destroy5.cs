@@ -4,10 +4,6 @@ using UnityEngine;
 [Serializable]
 public class Destroy5 : MonoBehaviour
 {
-	public Destroy5()
-	{
-	}
-
 	public virtual void OnCollisionEnter(Collision other)
 	{
 		// Removes this object on any collision, regardless of what hit it.

@@ -4,10 +4,6 @@ using UnityEngine;
 [Serializable]
 public class Destroy6 : MonoBehaviour
 {
-	public Destroy6()
-	{
-	}
-
 	public virtual void OnCollisionEnter(Collision other)
 	{
 		// Any collision at all destroys this object, with no tag check.

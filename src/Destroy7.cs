@@ -4,10 +4,6 @@ using UnityEngine;
 [Serializable]
 public class Destroy7 : MonoBehaviour
 {
-	public Destroy7()
-	{
-	}
-
 	public virtual void OnCollisionEnter(Collision other)
 	{
 		// Removes this object on any collision, whatever the other object is.

@@ -4,10 +4,6 @@ using UnityEngine;
 [Serializable]
 public class Destroy8 : MonoBehaviour
 {
-	public Destroy8()
-	{
-	}
-
 	public virtual void OnCollisionEnter(Collision other)
 	{
 		// Any collision, whatever the other object, destroys this object.

@@ -46,4 +46,4 @@ public class FPSTiger : MonoBehaviour
             bullet2.rigidbody.AddForce((transform.forward * 4000));
         }
     }
-} // CLASS
+}

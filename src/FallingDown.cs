@@ -25,4 +25,4 @@ public class FallingDown : MonoBehaviour
             }
         }
     }
-} // CLASS
+}

@@ -4,10 +4,6 @@ using UnityEngine;
 [Serializable]
 public class FloorLooping : MonoBehaviour
 {
-	public FloorLooping()
-	{
-	}
-
 	public virtual void Update()
 	{
 		// Play on a clip already playing does not rewind it, so repeating this each frame keeps

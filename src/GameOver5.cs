@@ -5,10 +5,6 @@ using Boo.Lang.Runtime;
 [Serializable]
 public class GameOver5 : MonoBehaviour
 {
-    public GameOver5()
-    {
-    }
-
     /// <summary>
     /// This runs when a click that began on this object's collider is released.
     /// </summary>
@@ -16,4 +12,4 @@ public class GameOver5 : MonoBehaviour
     {
         Application.LoadLevel(26);
     }
-} // CLASS
+}

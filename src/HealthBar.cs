@@ -8,10 +8,6 @@ public class HealthBar : MonoBehaviour
     public Texture2D guiControlsButton;
     public string playerName;
 
-    public HealthBar()
-    {
-    }
-
     public virtual void Update()
     {
     }
@@ -31,4 +27,4 @@ public class HealthBar : MonoBehaviour
         }
         GUILayout.EndArea();
     }
-} // CLASS
+}

@@ -34,4 +34,4 @@ public class HealthPlayer : MonoBehaviour
         // level 27.
         if ((this.Lives <= 0)) { Application.LoadLevel(27); }
     }
-} // CLASS
+}

@@ -31,4 +31,4 @@ public class HealthTiger : MonoBehaviour
         // This is outside the tag test, so any later collision loads level 28.
         if ((this.Lives <= 0)) { Application.LoadLevel(28); }
     }
-} // CLASS
+}

@@ -11,10 +11,6 @@ public class LoadingChapter2 : MonoBehaviour
 	[NonSerialized]
 	public static int LOADS = 2;
 
-	public LoadingChapter2()
-	{
-	}
-
 	public virtual void Update()
 	{
 		// LOADS counts down 2, 1, 0: Game2 shows first, then Game1, and scene 12 loads at 0.

@@ -4,10 +4,6 @@ using UnityEngine;
 [Serializable]
 public class QuitButton : MonoBehaviour
 {
-	public QuitButton()
-	{
-	}
-
 	/// <summary>
 	/// Runs when a mouse press on this collider is released; loads scene 3.
 	/// </summary>

@@ -4,10 +4,6 @@ using UnityEngine;
 [Serializable]
 public class Restart : MonoBehaviour
 {
-	public Restart()
-	{
-	}
-
 	/// <summary>
 	/// Runs when a mouse press on this collider is released; loads scene 9.
 	/// </summary>

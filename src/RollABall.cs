@@ -35,4 +35,4 @@ public class RollABall : MonoBehaviour
         transform.Rotate((rotation / circ) * 360F, Space.World);
         previousPosition = transform.position;
     }
-} // CLASS
+}

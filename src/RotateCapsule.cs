@@ -4,10 +4,6 @@ using UnityEngine;
 [Serializable]
 public class RotateCapsule : MonoBehaviour
 {
-	public RotateCapsule()
-	{
-	}
-
 	public virtual void Update()
 	{
 		// Turns 5 degrees per frame about world Y, so speed follows frame rate.

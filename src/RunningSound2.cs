@@ -6,10 +6,6 @@ public class RunningSound2 : MonoBehaviour
 {
 	public AudioClip RunningSound;
 
-	public RunningSound2()
-	{
-	}
-
 	public virtual void OnCollisionEnter(Collision other)
 	{
 		if (other.gameObject.tag == "Player")

@@ -30,4 +30,4 @@ public class SmoothFollow2D : MonoBehaviour
         position.y = newY;
         thisTransform.position = position;
     }
-} // CLASS
+}

@@ -11,14 +11,6 @@ public class score : MonoBehaviour
 	[NonSerialized]
 	public static int gscore;
 
-	public score()
-	{
-	}
-
-	static score()
-	{
-	}
-
 	public virtual void Update()
 	{
 	}
